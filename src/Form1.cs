@@ -1,0 +1,899 @@
+using System;
+using System.Windows.Forms;
+using System.IO.Ports;
+using System.Diagnostics;
+
+namespace DALVARIO
+{
+    public partial class Form1 : Form
+    {
+        /// <summary>
+        /// Commits the receive frequency box into the current row and into the channel record at
+        /// getChannelInfoStartPos. Bytes 0-3 hold receive and bytes 4-7 hold transmit. Empty text
+        /// clears the whole channel. Invalid text empties the box and nothing is written.
+        /// </summary>
+        private void tbReceiveFreqLeave(object sender, EventArgs e)
+        {
+            int startPos = getChannelInfoStartPos();
+            Debug.Write("getChannelInfoStartPos:");
+            Debug.WriteLine(startPos);
+            if ((sender as TextBox).Text == "")
+            {
+                clearChannelInfo(startPos);
+                dataGridView1.CurrentCell.Value = null;
+                dataGridView1.Rows[rowIndex].Cells[2].Value = null;
+                dataGridView1.Rows[rowIndex].Cells[3].Value = null;
+                dataGridView1.Rows[rowIndex].Cells[4].Value = null;
+                dataGridView1.Rows[rowIndex].Cells[5].Value = null;
+                dataGridView1.Rows[rowIndex].Cells[6].Value = null;
+                dataGridView1.Rows[rowIndex].Cells[7].Value = null;
+                dataGridView1.Rows[rowIndex].Cells[8].Value = null;
+                dataGridView1.Rows[rowIndex].Cells[9].Value = null;
+            }
+            else
+            {
+                if (isFreqValid((sender as TextBox).Text))
+                {
+                    // Snaps to the 25 kHz grid with banker's rounding. For example, 446.0123 /
+                    // 0.025 = 17840.49, which rounds to 17840 and gives 446.000.
+                    decimal roundTmp1 = Math.Round(Convert.ToDecimal((sender as TextBox).Text) / 0.025M) * 0.025M;
+                    dataGridView1.CurrentCell.Value = roundTmp1.ToString("f5");
+                    // An empty column 3 means the row was blank before, so the whole channel is
+                    // filled with defaults. Otherwise only the two frequencies are rewritten and
+                    // the existing tones and flags are kept.
+                    if (dataGridView1.Rows[rowIndex].Cells[3].Value == null)//第2列混频的值判断
+                    {
+                        if (isEnglish)
+                        {
+                            dataGridView1.Rows[rowIndex].Cells[2].Value = "Нет"; //第一列发射亚音赋值--дополнительный формат передачи
+                            dataGridView1.Rows[rowIndex].Cells[3].Value = dataGridView1.CurrentCell.Value;  //第2列混频等于发射频率--сдвиг частоты передачи
+                            dataGridView1.Rows[rowIndex].Cells[4].Value = "Нет"; //第四列接收亚音赋值--дополнительный формат приема
+                            dataGridView1.Rows[rowIndex].Cells[5].Value = "Высокая";
+                            dataGridView1.Rows[rowIndex].Cells[6].Value = "Добавить" ;
+                            dataGridView1.Rows[rowIndex].Cells[7].Value = "Ш";
+                            dataGridView1.Rows[rowIndex].Cells[8].Value = "Выкл";
+                            dataGridView1.Rows[rowIndex].Cells[9].Value = "Выкл";
+                        }
+                        else
+                        {
+                            dataGridView1.Rows[rowIndex].Cells[2].Value = "无"; //第一列发射亚音赋值--дополнительный формат передачи
+                            dataGridView1.Rows[rowIndex].Cells[3].Value = dataGridView1.CurrentCell.Value;  //第2列混频等于发射频率--сдвиг частоты передачи
+                            dataGridView1.Rows[rowIndex].Cells[4].Value = "无"; //第四列接收亚音赋值--дополнительный формат приема
+                            dataGridView1.Rows[rowIndex].Cells[5].Value = "高";
+                            dataGridView1.Rows[rowIndex].Cells[6].Value = "添加" ;
+                            dataGridView1.Rows[rowIndex].Cells[7].Value = "宽带";
+                            dataGridView1.Rows[rowIndex].Cells[8].Value = "关";
+                            dataGridView1.Rows[rowIndex].Cells[9].Value = "正常";
+                        }
+
+                        uint totalRec;
+                        // Converts MHz to Hz. For example, 446.00625 becomes 446006250. The value
+                        // goes through the formatted cell text, so it is the rounded frequency
+                        // that is stored.
+                        totalRec = (uint)(Convert.ToDouble(dataGridView1.CurrentCell.Value) * 1000000);
+                        Debug.WriteLine(totalRec);
+
+                        // Packs the frequency as little-endian BCD, from the 10 Hz digit upward;
+                        // the 1 Hz digit is dropped. For 446006250 the bytes are 0x25, 0x06, 0x60,
+                        // 0x44.
+                        programData[startPos + 0] = (byte)((totalRec / 100 % 10) << 4 | (totalRec / 10 % 10));
+                        programData[startPos + 1] = (byte)((totalRec / 10000 % 10) << 4 | (totalRec / 1000 % 10));
+                        programData[startPos + 2] = (byte)((totalRec / 1000000 % 10) << 4 | (totalRec / 100000 % 10));
+                        // The hundreds-of-MHz digit is not masked, so this only fits a nibble when
+                        // the frequency is below 1000 MHz.
+                        programData[startPos + 3] = (byte)((totalRec / 100000000) << 4 | (totalRec / 10000000 % 10));
+
+                        // A new receive frequency also becomes the transmit frequency in bytes
+                        // 4-7, matching column 3.
+                        programData[startPos + 4] = programData[startPos + 0];
+                        programData[startPos + 5] = programData[startPos + 1];
+                        programData[startPos + 6] = programData[startPos + 2];
+                        programData[startPos + 7] = programData[startPos + 3];
+
+                        // 0xFFFF in a tone word means no tone. getSubaudioType reads it back as
+                        // type 0.
+                        programData[startPos + 8] = 0xff;  //亚音接收
+                        programData[startPos + 9] = 0xff;
+                        programData[startPos + 10] = 0xff;  //亚音发射
+                        programData[startPos + 11] = 0xff;
+
+                        // Byte 12 starts at 0x18: bit 3 and bit 4 are set and every other flag is
+                        // cleared.
+                        programData[startPos + 12] = 0x00; programData[startPos + 12] |= 0x08;  //发射功率 高
+                        programData[startPos + 12] |= 0x10;  //缩宽  宽带
+                        programData[startPos + 12] &= 0x7f;  //bit7 enable 无意义 写好像没关系  
+                    }
+                    else
+                    {
+                        // Receive edits on a row that already has settings overwrite the transmit
+                        // frequency too, so any split set earlier is lost here.
+                        dataGridView1.Rows[rowIndex].Cells[3].Value = dataGridView1.CurrentCell.Value;  //第2列混频等于发射频率
+
+                        uint totalRec;
+                        totalRec = (uint)(Convert.ToDouble(dataGridView1.CurrentCell.Value) * 1000000);
+                        Debug.WriteLine(totalRec);
+
+                        programData[startPos + 0] = (byte)((totalRec / 100 % 10) << 4 | (totalRec / 10 % 10));
+                        programData[startPos + 1] = (byte)((totalRec / 10000 % 10) << 4 | (totalRec / 1000 % 10));
+                        programData[startPos + 2] = (byte)((totalRec / 1000000 % 10) << 4 | (totalRec / 100000 % 10));
+                        programData[startPos + 3] = (byte)((totalRec / 100000000) << 4 | (totalRec / 10000000 % 10));
+
+                        programData[startPos + 4] = programData[startPos + 0];
+                        programData[startPos + 5] = programData[startPos + 1];
+                        programData[startPos + 6] = programData[startPos + 2];
+                        programData[startPos + 7] = programData[startPos + 3];
+                    }
+                }
+                else
+                {
+                    if (isFreqValid((sender as TextBox).Text) == false)
+                    {
+                        (sender as TextBox).Text = "";
+                        return;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Arrow keys move the caret by one character instead of leaving the cell. The position is
+        /// clamped to 0..TextLength.
+        /// </summary>
+        private void tbReceiveFreqPreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            int pos;
+            if ((e.KeyData == Keys.Down) || (e.KeyData == Keys.Right))
+            {
+                pos = tbReceiveFreq.SelectionStart;
+                if (pos < tbReceiveFreq.TextLength)
+                {
+                    pos++;
+                    tbReceiveFreq.SelectionStart = pos;
+                }
+            }
+            else if ((e.KeyData == Keys.Up) || (e.KeyData == Keys.Left))
+            {
+                pos = tbReceiveFreq.SelectionStart;
+                if (pos > 0)
+                {
+                    pos--;
+                    tbReceiveFreq.SelectionStart = pos;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Commits the transmit frequency into bytes 4-7 only; the receive bytes are never touched.
+        /// An empty box restores the cell from the receive column, but the stored bytes are left
+        /// unchanged.
+        /// </summary>
+        private void tbTransmitFreqLeave(object sender, EventArgs e)
+        {
+            if ((sender as TextBox).Text == "")
+            {
+                dataGridView1.CurrentCell.Value = null;
+                if (dataGridView1.Rows[rowIndex].Cells[1].Value != null)
+                {
+                    dataGridView1.CurrentCell.Value = dataGridView1.Rows[rowIndex].Cells[1].Value;
+                }
+            }
+            else
+            {
+                if (isFreqValid((sender as TextBox).Text))
+                {
+                    decimal roundTmp, roundTmp1;
+
+                    // Two candidate grids are used: 125 Hz steps and 25 kHz steps.
+                    roundTmp = Math.Round(Convert.ToDecimal((sender as TextBox).Text) / 0.000125M) * 0.000125M;
+                    roundTmp1 = Math.Round(Convert.ToDecimal((sender as TextBox).Text) / 0.025M) * 0.025M;
+                    decimal deviation, deviation1, compareRoundResult;
+                    deviation = Math.Abs(Convert.ToDecimal((sender as TextBox).Text) - roundTmp);
+                    deviation1 = Math.Abs(Convert.ToDecimal((sender as TextBox).Text) - roundTmp1);
+                    // Picks whichever candidate is closer to the typed value. On a tie, the larger
+                    // value wins. For example, 446.0061 gives 446.006125 (deviation 0.000025)
+                    // rather than 446.000 (deviation 0.0061).
+                    compareRoundResult = deviation < deviation1 ? roundTmp : (deviation1 < deviation ? roundTmp1 : (roundTmp1 > roundTmp ? roundTmp1 : roundTmp));
+                    dataGridView1.CurrentCell.Value = compareRoundResult.ToString("f5");
+
+                    int startPos = getChannelInfoStartPos();
+
+                    uint totalRec;
+                    // Same MHz-to-BCD packing as the receive side, written to offsets 4-7.
+                    totalRec = (uint)(Convert.ToDouble(dataGridView1.CurrentCell.Value) * 1000000);
+                    Debug.WriteLine(totalRec);
+
+                    programData[startPos + 4] = (byte)((totalRec / 100 % 10) << 4 | (totalRec / 10 % 10));
+                    programData[startPos + 5] = (byte)((totalRec / 10000 % 10) << 4 | (totalRec / 1000 % 10));
+                    programData[startPos + 6] = (byte)((totalRec / 1000000 % 10) << 4 | (totalRec / 100000 % 10));
+                    programData[startPos + 7] = (byte)((totalRec / 100000000) << 4 | (totalRec / 10000000 % 10));
+                }
+                else
+                {
+                    if (isFreqValid((sender as TextBox).Text) == false)
+                    {
+                        (sender as TextBox).Text = "";
+                        return;
+                    }
+                }
+            }
+        }
+
+        private void tbTransmitFreqPreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            int pos;
+            if ((e.KeyData == Keys.Down) || (e.KeyData == Keys.Right))
+            {
+                pos = tbTransmitFreq.SelectionStart;
+                if (pos < tbTransmitFreq.TextLength)
+                {
+                    pos++;
+                    tbTransmitFreq.SelectionStart = pos;
+                }
+            }
+            else if ((e.KeyData == Keys.Up) || (e.KeyData == Keys.Left))
+            {
+                pos = tbTransmitFreq.SelectionStart;
+                if (pos > 0)
+                {
+                    pos--;
+                    tbTransmitFreq.SelectionStart = pos;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Commits the receive tone when the box loses focus. Receive tone changes are also copied
+        /// into the transmit tone, bytes 10-11 and column 4. Transmit edits never flow back the
+        /// other way.
+        /// </summary>
+        private void cbReceiveSubaudioLeave(object sender, EventArgs e)
+        {
+            // bindDataFlg is set while controls are being filled from existing data. Returning
+            // here keeps that load from writing back into programData.
+            if (bindDataFlg == true)
+            {
+                return;
+            }
+            // Leaving while column 0 is current would write a tone value into the channel-number
+            // cell, so that case is skipped.
+            if (dataGridView1.CurrentCell == dataGridView1.Rows[rowIndex].Cells[0])
+            {
+                return;
+            }
+            int startPos = getChannelInfoStartPos();
+            // Empty text is treated like the no-tone entry: 0xFFFF in both the receive and
+            // transmit words.
+            if ((sender as ComboBox).Text == "")
+            {
+                if (isEnglish)
+                {
+                    dataGridView1.CurrentCell.Value = "Нет";
+                }
+                else
+                {
+                    dataGridView1.CurrentCell.Value = "无";
+                }
+                dataGridView1.Rows[rowIndex].Cells[4].Value = dataGridView1.CurrentCell.Value;
+                programData[startPos + 8] = 0xff;
+                programData[startPos + 9] = 0xff;
+
+                programData[startPos + 10] = programData[startPos + 8];
+                programData[startPos + 11] = programData[startPos + 9];
+            }
+            else if (isCTCSS((sender as ComboBox).Text))
+            {
+                dataGridView1.CurrentCell.Value = Convert.ToDouble((sender as ComboBox).Text).ToString("f1");
+                dataGridView1.Rows[rowIndex].Cells[4].Value = dataGridView1.CurrentCell.Value;
+
+                int subAudioW;
+                int w4, w3, w2, w1;
+                // CTCSS is stored as four BCD digits of tenths of Hz, low byte first. For example,
+                // 88.5 becomes 885, giving byte 8 = 0x85 and byte 9 = 0x08. This requires tones
+                // below 1000.0 Hz.
+                subAudioW = (int)(Convert.ToDouble((sender as ComboBox).Text) * 10);
+                w4 = subAudioW / 1000;
+                w3 = (subAudioW % 1000) / 100;
+                w2 = (subAudioW % 100) / 10;
+                w1 = subAudioW % 10;
+                programData[startPos + 8] = (byte)(w1 | w2 << 4);
+                programData[startPos + 9] = (byte)(w3 | w4 << 4);
+
+                programData[startPos + 10] = programData[startPos + 8];
+                programData[startPos + 11] = programData[startPos + 9];
+            }
+            else if (isCDCSS((sender as ComboBox).Text))
+            {
+                dataGridView1.CurrentCell.Value = (sender as ComboBox).Text.ToUpper();
+                dataGridView1.Rows[rowIndex].Cells[4].Value = dataGridView1.CurrentCell.Value;
+
+                // CDCSS text is read positionally: Text[1..3] are octal code digits and Text[4] is
+                // the polarity letter, so isCDCSS must guarantee at least five characters. For
+                // example, D023N gives byte 8 = 0x23 and byte 9 = 0x80.
+                programData[startPos + 8] = (byte)((int)((sender as ComboBox).Text[3] - '0') | (int)((sender as ComboBox).Text[2] - '0') << 4);
+                programData[startPos + 9] = (byte)((int)((sender as ComboBox).Text[1] - '0'));
+                if (((sender as ComboBox).Text[4] == 'n') || ((sender as ComboBox).Text[4] == 'N'))
+                {
+                    // The high bits of the second byte mark the tone type. 0x80 marks N, and
+                    // getSubaudioType returns 2 for it.
+                    programData[startPos + 9] |= 0x80;  //负
+                }
+                else if (((sender as ComboBox).Text[4] == 'i') || ((sender as ComboBox).Text[4] == 'I'))
+                {
+                    // 0xC0 marks I, and getSubaudioType returns 3 for it. Any other letter leaves
+                    // the top bits clear, which reads back as CTCSS (type 1).
+                    programData[startPos + 9] |= 0xC0;  //正
+                }
+
+                programData[startPos + 10] = programData[startPos + 8];
+                programData[startPos + 11] = programData[startPos + 9];
+            }
+            else if (((sender as ComboBox).Text == "无") || ((sender as ComboBox).Text == "Нет"))
+            {
+                if (isEnglish)
+                {
+                    dataGridView1.CurrentCell.Value = "Нет";
+                }
+                else
+                {
+                    dataGridView1.CurrentCell.Value = "无";
+                }
+                dataGridView1.Rows[rowIndex].Cells[4].Value = dataGridView1.CurrentCell.Value;
+                programData[startPos + 8] = 0xff;
+                programData[startPos + 9] = 0xff;
+
+                programData[startPos + 10] = programData[startPos + 8];
+                programData[startPos + 11] = programData[startPos + 9];
+            }
+            Debug.WriteLine(cbTransmitSubaudio.SelectedItem);
+        }
+
+        /// <summary>
+        /// Same encoding as cbReceiveSubaudioLeave, applied on selection. It has no column 0 guard,
+        /// so it relies on the combo only being shown for the tone column.
+        /// </summary>
+        private void cbReceiveSubaudioSelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (bindDataFlg == true)
+            {
+                return;
+            }
+            int startPos = getChannelInfoStartPos();
+            if ((sender as ComboBox).Text == "")
+            {
+                if (isEnglish)
+                {
+                    dataGridView1.CurrentCell.Value = "Нет";
+                }
+                else
+                {
+                    dataGridView1.CurrentCell.Value = "无";
+                }
+                dataGridView1.Rows[rowIndex].Cells[4].Value = dataGridView1.CurrentCell.Value;
+                programData[startPos + 8] = 0xff;
+                programData[startPos + 9] = 0xff;
+
+                programData[startPos + 10] = programData[startPos + 8];
+                programData[startPos + 11] = programData[startPos + 9];
+            }
+            else if (isCTCSS((sender as ComboBox).Text))
+            {
+                dataGridView1.CurrentCell.Value = Convert.ToDouble((sender as ComboBox).Text).ToString("f1");
+                dataGridView1.Rows[rowIndex].Cells[4].Value = dataGridView1.CurrentCell.Value;
+
+                int subAudioW;
+                int w4, w3, w2, w1;
+                subAudioW = (int)(Convert.ToDouble((sender as ComboBox).Text) * 10);
+                w4 = subAudioW / 1000;
+                w3 = (subAudioW % 1000) / 100;
+                w2 = (subAudioW % 100) / 10;
+                w1 = subAudioW % 10;
+                programData[startPos + 8] = (byte)(w1 | w2 << 4);
+                programData[startPos + 9] = (byte)(w3 | w4 << 4);
+
+                programData[startPos + 10] = programData[startPos + 8];
+                programData[startPos + 11] = programData[startPos + 9];
+            }
+            else if (isCDCSS((sender as ComboBox).Text))
+            {
+                dataGridView1.CurrentCell.Value = (sender as ComboBox).Text.ToUpper();
+                dataGridView1.Rows[rowIndex].Cells[4].Value = dataGridView1.CurrentCell.Value;
+
+                programData[startPos + 8] = (byte)((int)((sender as ComboBox).Text[3] - '0') | (int)((sender as ComboBox).Text[2] - '0') << 4);
+                programData[startPos + 9] = (byte)((int)((sender as ComboBox).Text[1] - '0'));
+                if (((sender as ComboBox).Text[4] == 'n') || ((sender as ComboBox).Text[4] == 'N'))
+                {
+                    programData[startPos + 9] |= 0x80;  //负
+                }
+                else if (((sender as ComboBox).Text[4] == 'i') || ((sender as ComboBox).Text[4] == 'I'))
+                {
+                    programData[startPos + 9] |= 0xC0;  //正
+                }
+
+                programData[startPos + 10] = programData[startPos + 8];
+                programData[startPos + 11] = programData[startPos + 9];
+            }
+            else if (((sender as ComboBox).Text == "无") || ((sender as ComboBox).Text == "Нет"))
+            {
+                if (isEnglish)
+                {
+                    dataGridView1.CurrentCell.Value = "Нет";
+                }
+                else
+                {
+                    dataGridView1.CurrentCell.Value = "无";
+                }
+                dataGridView1.Rows[rowIndex].Cells[4].Value = dataGridView1.CurrentCell.Value;
+                programData[startPos + 8] = 0xff;
+                programData[startPos + 9] = 0xff;
+
+                programData[startPos + 10] = programData[startPos + 8];
+                programData[startPos + 11] = programData[startPos + 9];
+            }
+
+            Debug.WriteLine(cbTransmitSubaudio.SelectedItem);
+        }
+
+        /// <summary>
+        /// Arrow keys step the selection by one and stop at the first and last items. Each step
+        /// raises SelectedIndexChanged, so the channel bytes are rewritten on every keypress.
+        /// </summary>
+        private void cbReceiveSubaudioPreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            int pos;
+            if ((e.KeyData == Keys.Down) || (e.KeyData == Keys.Right))
+            {
+                pos = cbReceiveSubaudio.SelectedIndex;
+                if (pos < (cbReceiveSubaudio.Items.Count - 1))
+                {
+                    pos++;
+                    cbReceiveSubaudio.SelectedIndex = pos;
+                }
+            }
+            else if ((e.KeyData == Keys.Up) || (e.KeyData == Keys.Left))
+            {
+                pos = cbReceiveSubaudio.SelectedIndex;
+                if (pos > 0)
+                {
+                    pos--;
+                    cbReceiveSubaudio.SelectedIndex = pos;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes the transmit tone only, to bytes 10-11. Column 4 and the receive tone are left as
+        /// they are.
+        /// </summary>
+        private void cbTransmitSubaudioLeave(object sender, EventArgs e)
+        {
+            if (bindDataFlg == true)
+            {
+                return;
+            }
+            if (dataGridView1.CurrentCell == dataGridView1.Rows[rowIndex].Cells[0])
+            {
+                return;
+            }
+            int startPos = getChannelInfoStartPos();
+            if ((sender as ComboBox).Text == "")
+            {
+                if (isEnglish)
+                {
+                    dataGridView1.CurrentCell.Value = "Нет";
+                }
+                else
+                {
+                    dataGridView1.CurrentCell.Value = "无";
+                }
+                programData[startPos + 10] = 0xff;
+                programData[startPos + 11] = 0xff;
+            }
+            else if (isCTCSS((sender as ComboBox).Text))
+            {
+                dataGridView1.CurrentCell.Value = Convert.ToDouble((sender as ComboBox).Text).ToString("f1");
+
+                int subAudioW;
+                int w4, w3, w2, w1;
+                subAudioW = (int)(Convert.ToDouble((sender as ComboBox).Text) * 10);
+                w4 = subAudioW / 1000;
+                w3 = (subAudioW % 1000) / 100;
+                w2 = (subAudioW % 100) / 10;
+                w1 = subAudioW % 10;
+                programData[startPos + 10] = (byte)(w1 | w2 << 4);
+                programData[startPos + 11] = (byte)(w3 | w4 << 4);
+            }
+            else if (isCDCSS((sender as ComboBox).Text))
+            {
+                dataGridView1.CurrentCell.Value = (sender as ComboBox).Text.ToUpper();
+                programData[startPos + 10] = (byte)((int)((sender as ComboBox).Text[3] - '0') | (int)((sender as ComboBox).Text[2] - '0') << 4);
+                programData[startPos + 11] = (byte)((int)((sender as ComboBox).Text[1] - '0'));
+                if (((sender as ComboBox).Text[4] == 'n') || ((sender as ComboBox).Text[4] == 'N'))
+                {
+                    programData[startPos + 11] |= 0x80;  //负
+                }
+                else if (((sender as ComboBox).Text[4] == 'i') || ((sender as ComboBox).Text[4] == 'I'))
+                {
+                    programData[startPos + 11] |= 0xC0;  //正
+                }
+            }
+            else if (((sender as ComboBox).Text == "无") || ((sender as ComboBox).Text == "Нет"))
+            {
+                if (isEnglish)
+                {
+                    dataGridView1.CurrentCell.Value = "Нет";
+                }
+                else
+                {
+                    dataGridView1.CurrentCell.Value = "无";
+                }
+                programData[startPos + 10] = 0xff;
+                programData[startPos + 11] = 0xff;
+            }
+            Debug.WriteLine(cbTransmitSubaudio.SelectedItem);
+        }
+
+        /// <summary>
+        /// Selection-time twin of cbTransmitSubaudioLeave, with the same byte layout and no column
+        /// 0 guard.
+        /// </summary>
+        private void cbTransmitSubaudioSelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (bindDataFlg == true)
+            {
+                return;
+            }
+            int startPos = getChannelInfoStartPos();
+            if ((sender as ComboBox).Text == "")
+            {
+                if (isEnglish)
+                {
+                    dataGridView1.CurrentCell.Value = "Нет";
+                }
+                else
+                {
+                    dataGridView1.CurrentCell.Value = "无";
+                }
+                programData[startPos + 10] = 0xff;
+                programData[startPos + 11] = 0xff;
+            }
+            else if (isCTCSS((sender as ComboBox).Text))
+            {
+                dataGridView1.CurrentCell.Value = Convert.ToDouble((sender as ComboBox).Text).ToString("f1");
+
+                int subAudioW;
+                int w4, w3, w2, w1;
+                subAudioW = (int)(Convert.ToDouble((sender as ComboBox).Text) * 10);
+                w4 = subAudioW / 1000;
+                w3 = (subAudioW % 1000) / 100;
+                w2 = (subAudioW % 100) / 10;
+                w1 = subAudioW % 10;
+                programData[startPos + 10] = (byte)(w1 | w2 << 4);
+                programData[startPos + 11] = (byte)(w3 | w4 << 4);
+            }
+            else if (isCDCSS((sender as ComboBox).Text))
+            {
+                dataGridView1.CurrentCell.Value = (sender as ComboBox).Text.ToUpper();
+                programData[startPos + 10] = (byte)((int)((sender as ComboBox).Text[3] - '0') | (int)((sender as ComboBox).Text[2] - '0') << 4);
+                programData[startPos + 11] = (byte)((int)((sender as ComboBox).Text[1] - '0'));
+                if (((sender as ComboBox).Text[4] == 'n') || ((sender as ComboBox).Text[4] == 'N'))
+                {
+                    programData[startPos + 11] |= 0x80;  //负
+                }
+                else if (((sender as ComboBox).Text[4] == 'i') || ((sender as ComboBox).Text[4] == 'I'))
+                {
+                    programData[startPos + 11] |= 0xC0;  //正
+                }
+            }
+            else if (((sender as ComboBox).Text == "无") || ((sender as ComboBox).Text == "Нет"))
+            {
+                if (isEnglish)
+                {
+                    dataGridView1.CurrentCell.Value = "Нет";
+                }
+                else
+                {
+                    dataGridView1.CurrentCell.Value = "无";
+                }
+                programData[startPos + 10] = 0xff;
+                programData[startPos + 11] = 0xff;
+            }
+            Debug.WriteLine(cbTransmitSubaudio.SelectedItem);
+        }
+
+        private void cbTransmitSubaudioPreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            int pos;
+            if ((e.KeyData == Keys.Down) || (e.KeyData == Keys.Right))
+            {
+                pos = cbTransmitSubaudio.SelectedIndex;
+                if (pos < (cbTransmitSubaudio.Items.Count - 1))
+                {
+                    pos++;
+                    cbTransmitSubaudio.SelectedIndex = pos;
+                }
+            }
+            else if ((e.KeyData == Keys.Up) || (e.KeyData == Keys.Left))
+            {
+                pos = cbTransmitSubaudio.SelectedIndex;
+                if (pos > 0)
+                {
+                    pos--;
+                    cbTransmitSubaudio.SelectedIndex = pos;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Byte 12 is a shared flag byte. Each combo clears only its own bits before OR-ing in its
+        /// index. The index must be 0 or 1 here; a larger value, or -1, would set neighbouring
+        /// flags.
+        /// </summary>
+        private void cbTxPowerSelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (bindDataFlg == true)
+            {
+                return;
+            }
+
+            int startPos = getChannelInfoStartPos();
+            dataGridView1.CurrentCell.Value = (sender as ComboBox).Text;
+            // Power is bit 3.
+            programData[startPos + 12] &= 0xf7;  //bit3
+            programData[startPos + 12] |= (byte)((sender as ComboBox).SelectedIndex << 3);
+        }
+
+        private void cbTxPowerPreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            int pos; 
+            if ((e.KeyData == Keys.Down) || (e.KeyData == Keys.Right))
+            {
+                pos = cbTxPower.SelectedIndex;
+                if (pos < (cbTxPower.Items.Count - 1))
+                {
+                    pos++;
+                    cbTxPower.SelectedIndex = pos;
+                }
+            }
+            else if ((e.KeyData == Keys.Up) || (e.KeyData == Keys.Left))
+            {
+                pos = cbTxPower.SelectedIndex;
+                if (pos > 0)
+                {
+                    pos--;
+                    cbTxPower.SelectedIndex = pos;
+                }
+            }
+        }
+
+        private void cbBCLSelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (bindDataFlg == true)
+            {
+                return;
+            }
+
+            int startPos = getChannelInfoStartPos();
+            dataGridView1.CurrentCell.Value = (sender as ComboBox).Text;
+            // BCL uses bits 0-1, so indices 0 to 3 are valid.
+            programData[startPos + 12] &= 0xfc;  //bit1 bit0
+            programData[startPos + 12] |= (byte)((sender as ComboBox).SelectedIndex);
+        }
+
+        private void cbBCLPreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            int pos;
+            if ((e.KeyData == Keys.Down) || (e.KeyData == Keys.Right))
+            {
+                pos = cbBCL.SelectedIndex;
+                if (pos < (cbBCL.Items.Count - 1))
+                {
+                    pos++;
+                    cbBCL.SelectedIndex = pos;
+                }
+            }
+            else if ((e.KeyData == Keys.Up) || (e.KeyData == Keys.Left))
+            {
+                pos = cbBCL.SelectedIndex;
+                if (pos > 0)
+                {
+                    pos--;
+                    cbBCL.SelectedIndex = pos;
+                }
+            }
+        }
+
+        private void cbBandwidthSelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (bindDataFlg == true)
+            {
+                return;
+            }
+
+            int startPos = getChannelInfoStartPos();
+            dataGridView1.CurrentCell.Value = (sender as ComboBox).Text;
+            // Bandwidth is bit 2.
+            programData[startPos + 12] &= 0xfb;  //bit2
+            programData[startPos + 12] |= (byte)((sender as ComboBox).SelectedIndex << 2);
+        }
+
+        private void cbBandwidthPreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            int pos;
+            if ((e.KeyData == Keys.Down) || (e.KeyData == Keys.Right))
+            {
+                pos = cbBandwidth.SelectedIndex;
+                if (pos < (cbBandwidth.Items.Count - 1))
+                {
+                    pos++;
+                    cbBandwidth.SelectedIndex = pos;
+                }
+            }
+            else if ((e.KeyData == Keys.Up) || (e.KeyData == Keys.Left))
+            {
+                pos = cbBandwidth.SelectedIndex;
+                if (pos > 0)
+                {
+                    pos--;
+                    cbBandwidth.SelectedIndex = pos;
+                }
+            }
+        }
+
+        private void cbScanSelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (bindDataFlg == true)
+            {
+                return;
+            }
+
+            int startPos = getChannelInfoStartPos();
+            dataGridView1.CurrentCell.Value = (sender as ComboBox).Text;
+            // Scan is bit 4, the same bit the default channel fill sets.
+            programData[startPos + 12] &= 0xef;  //bit4
+            programData[startPos + 12] |= (byte)((sender as ComboBox).SelectedIndex << 4);
+        }
+
+        private void cbScanPreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            int pos;
+            if ((e.KeyData == Keys.Down) || (e.KeyData == Keys.Right))
+            {
+                pos = cbScan.SelectedIndex;
+                if (pos < (cbScan.Items.Count - 1))
+                {
+                    pos++;
+                    cbScan.SelectedIndex = pos;
+                }
+            }
+            else if ((e.KeyData == Keys.Up) || (e.KeyData == Keys.Left))
+            {
+                pos = cbScan.SelectedIndex;
+                if (pos > 0)
+                {
+                    pos--;
+                    cbScan.SelectedIndex = pos;
+                }
+            }
+        }
+
+        private void cbSpecialEncodeSelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (bindDataFlg == true)
+            {
+                return;
+            }
+
+            int startPos = getChannelInfoStartPos();
+            dataGridView1.CurrentCell.Value = (sender as ComboBox).Text;
+            // Special encode is bit 5.
+            programData[startPos + 12] &= 0xdf;
+            programData[startPos + 12] |= (byte)((sender as ComboBox).SelectedIndex << 5);
+        }
+
+        private void cbSpecialEncodePreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            int pos;
+            if ((e.KeyData == Keys.Down) || (e.KeyData == Keys.Right))
+            {
+                pos = cbSpecialEncode.SelectedIndex;
+                if (pos < (cbSpecialEncode.Items.Count - 1))
+                {
+                    pos++;
+                    cbSpecialEncode.SelectedIndex = pos;
+                }
+            }
+            else if ((e.KeyData == Keys.Up) || (e.KeyData == Keys.Left))
+            {
+                pos = cbSpecialEncode.SelectedIndex;
+                if (pos > 0)
+                {
+                    pos--;
+                    cbSpecialEncode.SelectedIndex = pos;
+                }
+            }
+        }
+
+        int getSubaudioType(int data)
+        {
+    	    if(data == 0xFFFF)
+    		    return 0;
+    	    if((data&0xC000) == 0xC000)
+    		    return 3;
+    	    if((data&0x8000) == 0x8000)
+    		    return 2;
+    	    return 1;
+        }
+
+        /// <summary>
+        /// Restores the factory image: global settings in bytes 0-10, every channel cleared, then
+        /// the DTMF, password, name and mic blocks.
+        /// </summary>
+        public void programDataDefault()
+        {
+            int i = 0 ;
+            programData[debugDataStartPos + 20] = 3;//DC version
+
+            programData[0] = 59;  //sQ
+            programData[1] = 38;  //sRssi
+            programData[2] = 65;  //tail time
+            programData[3] = 18;  //tot
+            programData[4] = 1;   //vox level
+            programData[5] = 44;   //audio
+            programData[6] = 0;   //85 is password  -1 cancel password
+            programData[7] = 2;   //mic
+            programData[8] = 0;   //back note
+            programData[9] = 3;   //prompt screen tone
+            programData[10] = 1;   //compand uint7 enable no sense    lsb 3 bit is TXE DIS   
+
+            for (i = 0; i < totalChannel; i++)
+            {
+                // Channel records are 16 bytes each and start after a 16-byte header, so channel i
+                // begins at 16 + 16*i.
+                int startPos = 16 + i*16;
+                clearChannelInfo(startPos);
+            }
+
+            //DTMF
+            programData[debugDataStartPos + 16] = 0x90;  //激活时间  MSB1用户自定义DTMF  bit1 -bit3
+            programData[debugDataStartPos + 17] = 0x1;   //冷却时间
+            programData[debugDataStartPos + 18] = 0xe0;//夹带音  bit7  1：preempt DTMF disable    bit5   1：DTMF transmitting disable
+            programData[debugDataStartPos + 19] = 0x1;    //监控属性
+
+            // The loop bound comes from changePwd.Length for both the ID and the password blocks,
+            // so superPassword must be at least that long.
+            for (i = 0; i < changePwd.Length; i++)
+            {
+                // 255 in every ID byte marks the DTMF ID as not written.
+                programData[debugDataStartPos + 32 + i] = 255;        //set not write DTMF ID 
+            }
+            //预设密码
+            for (i = 0; i < changePwd.Length; i++)
+            {
+                programData[debugDataStartPos + 48 + i] = superPassword[i];
+            }
+            // Both 13-byte text fields are filled with spaces rather than zeros.
+            for (i = 0; i < 13; i++)//13  ASCII space
+            {
+                programData[debugDataStartPos + 64 + i] = 0x20; //ASCII space
+            }
+
+            for (i = 0; i < 13; i++)//13  ASCII space
+            {
+                programData[debugDataStartPos + 80 + i] = 0x20; //ASCII space
+            }
+            programData[debugDataStartPos + 96] = 0x80;
+         
+            {
+                programData[addrMIC] = 8;
+                // v is stored little-endian across two bytes: 48 gives 0x30 then 0x00.
+                int v = 48;
+                programData[addrMIC + 1] = (byte)((v) & 0xff);
+                programData[addrMIC + 2] = (byte)(v >> 8);
+                programData[addrMIC + 3] = 0x0f;
+                programData[addrMIC + 4] = 0x0f;
+                programData[addrMIC + 5] = 0x0a;
+                programData[addrMIC + 6] = 0x10;	//0dBm
+            }
+        }
+    }
+}
