@@ -7,6 +7,179 @@ namespace DALVARIO
 {
     public partial class Form1 : Form
     {
+        // Image layout: a 16-byte settings header, totalChannel records of 16 bytes from offset 16,
+        // the debug area (password, DTMF, names) at debugDataStartPos and the seven MIC bytes at
+        // addrMIC.
+        public int programDataSize = 1024;
+        public int totalChannel = 16;
+        public int debugDataStartPos = 0x200;
+        public int addrMIC = 0x300;
+        public byte[] programData;
+
+        public bool isEnglish = false;
+        public bool dataErrorFlag = false;
+        public bool bindDataFlg = false;
+        public int rowIndex = 0;
+
+        public SerialPort sp = new SerialPort();
+        public string selSerialName = "";
+        public int baudRate = 9600;
+        public byte[] HandshakeData = { 0x50, 0x52, 0x4F, 0x47, 0x52, 0x41, 0x4D };  //PROGRAM
+
+        // New password sent with 'S' after the last block when isChangePwd is set; 0xFF ends it.
+        public byte[] changePwd = { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF };
+        public bool isChangePwd = false;
+        public byte[] superPassword = { 0x31, 0x32, 0x33, 0x34, 0x35, 0x36 };  //123456
+
+        static readonly double[] ctcssTones = { 67.0, 69.3, 71.9, 74.4, 77.0, 79.7, 82.5, 85.4, 88.5, 91.5,
+            94.8, 97.4, 100.0, 103.5, 107.2, 110.9, 114.8, 118.8, 123.0, 127.3, 131.8, 136.5, 141.3, 146.2,
+            151.4, 156.7, 159.8, 162.2, 165.5, 167.9, 171.3, 173.8, 177.3, 179.9, 183.5, 186.2, 189.9, 192.8,
+            196.6, 199.5, 203.5, 206.5, 210.7, 218.1, 225.7, 229.1, 233.6, 241.8, 250.3, 254.1 };
+        static readonly string[] dcsCodes = { "023", "025", "026", "031", "032", "036", "043", "047", "051",
+            "053", "054", "065", "071", "072", "073", "074", "114", "115", "116", "122", "125", "131", "132",
+            "134", "143", "145", "152", "155", "156", "162", "165", "172", "174", "205", "212", "223", "225",
+            "226", "243", "244", "245", "246", "251", "252", "255", "261", "263", "265", "266", "271", "274",
+            "306", "311", "315", "325", "331", "332", "343", "346", "351", "356", "364", "365", "371", "411",
+            "412", "413", "423", "431", "432", "445", "446", "452", "454", "455", "462", "464", "465", "466",
+            "503", "506", "516", "523", "526", "532", "546", "565", "606", "612", "624", "627", "631", "632",
+            "654", "662", "664", "703", "712", "723", "731", "732", "734", "743", "754" };
+
+        public Form1()
+        {
+            InitializeComponent();
+            programData = new byte[programDataSize];
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            isEnglish = GetAppConfig("Language") == "English";
+            selSerialName = GetAppConfig("SerialPort");
+            if (selSerialName == null)
+            {
+                string[] portNames = SerialPort.GetPortNames();
+                selSerialName = portNames.Length > 0 ? portNames[0] : "";
+            }
+            programDataDefault();
+            if (isEnglish)
+            {
+                setEnglishText();
+            }
+            else
+            {
+                setChineseText();
+            }
+            displaySet();
+        }
+
+        public int getChannelInfoStartPos()
+        {
+            return 16 + 16 * rowIndex;
+        }
+
+        public void clearChannelInfo(int startPos)
+        {
+            for (int i = 0; i < 16; i++)
+            {
+                programData[startPos + i] = 0xFF;
+            }
+        }
+
+        /// <summary>
+        /// A frequency in MHz inside the 400-470MHz band that cbFreqBand names.
+        /// </summary>
+        public bool isFreqValid(string text)
+        {
+            decimal freq;
+            return decimal.TryParse(text, out freq) && freq >= 400 && freq <= 470;
+        }
+
+        public bool isCTCSS(string text)
+        {
+            return Array.Exists(ctcssTones, tone => tone.ToString("f1") == text);
+        }
+
+        /// <summary>
+        /// D, one of the three-digit octal codes, then N or I, in either case.
+        /// </summary>
+        public bool isCDCSS(string text)
+        {
+            text = text.ToUpper();
+            return text.Length == 5 && text[0] == 'D' && Array.IndexOf(dcsCodes, text.Substring(1, 3)) >= 0 && (text[4] == 'N' || text[4] == 'I');
+        }
+
+        private void sp_DataAppend(byte[] dstBuf, int dstBufStartPos, byte[] srcBuf, int srcBufStartPos, int dataLen)
+        {
+            Array.Copy(srcBuf, srcBufStartPos, dstBuf, dstBufStartPos, dataLen);
+        }
+
+        private void BindDataDel()
+        {
+            dataGridView1.Rows.Clear();
+        }
+
+        private void BindData()
+        {
+            dataGridView1.Rows.Add(totalChannel);
+        }
+
+        private void BindSubaudio()
+        {
+            bindSubaudioItems("无");
+        }
+
+        private void BindSubaudioEn()
+        {
+            bindSubaudioItems("Нет");
+        }
+
+        // The tone list: no tone, the CTCSS tones as displaySet formats them, then the DCS codes.
+        private void bindSubaudioItems(string noTone)
+        {
+            object[] items = new object[1 + ctcssTones.Length + 2 * dcsCodes.Length];
+            items[0] = noTone;
+            for (int i = 0; i < ctcssTones.Length; i++)
+            {
+                items[1 + i] = ctcssTones[i].ToString("f1");
+            }
+            for (int i = 0; i < dcsCodes.Length; i++)
+            {
+                items[1 + ctcssTones.Length + i] = "D" + dcsCodes[i] + "N";
+                items[1 + ctcssTones.Length + dcsCodes.Length + i] = "D" + dcsCodes[i] + "I";
+            }
+            bindItems(cbReceiveSubaudio, 2, items);
+            bindItems(cbTransmitSubaudio, 4, items);
+        }
+
+        // Item i of each list is the bit value that its SelectedIndexChanged handler stores in byte 12.
+        private void BindOtherData()
+        {
+            bindItems(cbTxPower, 5, new object[] { "低", "高" });
+            bindItems(cbScan, 6, new object[] { "删除", "添加" });
+            bindItems(cbBandwidth, 7, new object[] { "宽带", "窄带" });
+            bindItems(cbBCL, 8, new object[] { "关", "载波", "QT/DQT" });
+            bindItems(cbSpecialEncode, 9, new object[] { "正常", "特殊" });
+        }
+
+        private void BindOtherDataEn()
+        {
+            bindItems(cbTxPower, 5, new object[] { "Низкая", "Высокая" });
+            bindItems(cbScan, 6, new object[] { "Удалить", "Добавить" });
+            bindItems(cbBandwidth, 7, new object[] { "Ш", "У" });
+            bindItems(cbBCL, 8, new object[] { "Выкл", "Несущий сигнал", "QT/DQT" });
+            bindItems(cbSpecialEncode, 9, new object[] { "Выкл", "Вкл" });
+        }
+
+        private void bindItems(ComboBox comboBox, int column, object[] items)
+        {
+            bindDataFlg = true;
+            comboBox.Items.Clear();
+            comboBox.Items.AddRange(items);
+            DataGridViewComboBoxColumn gridColumn = (DataGridViewComboBoxColumn)dataGridView1.Columns[column];
+            gridColumn.Items.Clear();
+            gridColumn.Items.AddRange(items);
+            bindDataFlg = false;
+        }
+
         /// <summary>
         /// Commits the receive frequency box into the current row and into the channel record at
         /// getChannelInfoStartPos. Bytes 0-3 hold receive and bytes 4-7 hold transmit. Empty text
