@@ -912,6 +912,7 @@ namespace DALVARIO
             this.dataGridView1.ReadOnly = true;
             this.dataGridView1.RowHeadersVisible = false;
             this.dataGridView1.Size = new System.Drawing.Size(680, 444);
+            this.dataGridView1.CurrentCellChanged += new System.EventHandler(this.dataGridView1CurrentCellChanged);
             // 
             // colChannel
             // 

@@ -181,6 +181,33 @@ namespace DALVARIO
         }
 
         /// <summary>
+        /// Puts the current cell's editing control over it, loaded with the cell's value. bindDataFlg
+        /// keeps that load from writing back; the control's own handlers commit what the user
+        /// changes. Column 0, the channel number, opens nothing.
+        /// </summary>
+        private void dataGridView1CurrentCellChanged(object sender, EventArgs e)
+        {
+            Control[] editControls = { tbReceiveFreq, cbReceiveSubaudio, tbTransmitFreq, cbTransmitSubaudio, cbTxPower, cbScan, cbBandwidth, cbBCL, cbSpecialEncode };
+            foreach (Control editControl in editControls)
+            {
+                editControl.Visible = false;
+            }
+            DataGridViewCell cell = dataGridView1.CurrentCell;
+            if (cell == null || cell.ColumnIndex == 0)
+            {
+                return;
+            }
+            rowIndex = cell.RowIndex;
+            Control control = editControls[cell.ColumnIndex - 1];
+            control.Bounds = dataGridView1.GetCellDisplayRectangle(cell.ColumnIndex, rowIndex, false);
+            bindDataFlg = true;
+            control.Text = cell.Value == null ? "" : cell.Value.ToString();
+            bindDataFlg = false;
+            control.Visible = true;
+            control.Focus();
+        }
+
+        /// <summary>
         /// Commits the receive frequency box into the current row and into the channel record at
         /// getChannelInfoStartPos. Bytes 0-3 hold receive and bytes 4-7 hold transmit. Empty text
         /// clears the whole channel. Invalid text empties the box and nothing is written.
