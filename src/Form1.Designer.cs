@@ -123,6 +123,8 @@ namespace DALVARIO
             this.cbBandwidth = new System.Windows.Forms.ComboBox();
             this.cbBCL = new System.Windows.Forms.ComboBox();
             this.cbSpecialEncode = new System.Windows.Forms.ComboBox();
+            this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+            this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             this.menuStrip1.SuspendLayout();
             this.toolStrip1.SuspendLayout();
             this.statusStrip1.SuspendLayout();
@@ -158,26 +160,31 @@ namespace DALVARIO
             // 
             this.newToolStripMenuItem.Name = "newToolStripMenuItem";
             this.newToolStripMenuItem.Text = "新建";
+            this.newToolStripMenuItem.Click += new System.EventHandler(this.newToolStripMenuItemClick);
             // 
             // openToolStripMenuItem
             // 
             this.openToolStripMenuItem.Name = "openToolStripMenuItem";
             this.openToolStripMenuItem.Text = "打开";
+            this.openToolStripMenuItem.Click += new System.EventHandler(this.openToolStripMenuItemClick);
             // 
             // saveToolStripMenuItem
             // 
             this.saveToolStripMenuItem.Name = "saveToolStripMenuItem";
             this.saveToolStripMenuItem.Text = "保存";
+            this.saveToolStripMenuItem.Click += new System.EventHandler(this.saveToolStripMenuItemClick);
             // 
             // saveAsToolStripMenuItem
             // 
             this.saveAsToolStripMenuItem.Name = "saveAsToolStripMenuItem";
             this.saveAsToolStripMenuItem.Text = "另存为...";
+            this.saveAsToolStripMenuItem.Click += new System.EventHandler(this.saveAsToolStripMenuItemClick);
             // 
             // exitToolStripMenuItem
             // 
             this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
             this.exitToolStripMenuItem.Text = "退出";
+            this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItemClick);
             // 
             // programToolStripMenuItem
             // 
@@ -203,6 +210,7 @@ namespace DALVARIO
             // 
             this.portSelectToolStripMenuItem.Name = "portSelectToolStripMenuItem";
             this.portSelectToolStripMenuItem.Text = "端口选择";
+            this.portSelectToolStripMenuItem.Click += new System.EventHandler(this.portSelectToolStripMenuItemClick);
             // 
             // manufacturersToolStripMenuItem
             // 
@@ -240,11 +248,13 @@ namespace DALVARIO
             // 
             this.chineseToolStripMenuItem.Name = "chineseToolStripMenuItem";
             this.chineseToolStripMenuItem.Text = "中文 Chinese";
+            this.chineseToolStripMenuItem.Click += new System.EventHandler(this.chineseToolStripMenuItemClick);
             // 
             // englishToolStripMenuItem
             // 
             this.englishToolStripMenuItem.Name = "englishToolStripMenuItem";
             this.englishToolStripMenuItem.Text = "英文 English";
+            this.englishToolStripMenuItem.Click += new System.EventHandler(this.englishToolStripMenuItemClick);
             // 
             // helpToolStripMenuItem
             // 
@@ -284,18 +294,21 @@ namespace DALVARIO
             this.tsbNew.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.tsbNew.Name = "tsbNew";
             this.tsbNew.Text = "新建";
+            this.tsbNew.Click += new System.EventHandler(this.newToolStripMenuItemClick);
             // 
             // tsbOpen
             // 
             this.tsbOpen.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.tsbOpen.Name = "tsbOpen";
             this.tsbOpen.Text = "打开";
+            this.tsbOpen.Click += new System.EventHandler(this.openToolStripMenuItemClick);
             // 
             // tsbSave
             // 
             this.tsbSave.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.tsbSave.Name = "tsbSave";
             this.tsbSave.Text = "保存";
+            this.tsbSave.Click += new System.EventHandler(this.saveToolStripMenuItemClick);
             // 
             // tsbRead
             // 
@@ -314,6 +327,7 @@ namespace DALVARIO
             this.tsbPortSelect.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.tsbPortSelect.Name = "tsbPortSelect";
             this.tsbPortSelect.Text = "端口选择";
+            this.tsbPortSelect.Click += new System.EventHandler(this.portSelectToolStripMenuItemClick);
             // 
             // tsbAbout
             // 
@@ -1062,6 +1076,14 @@ namespace DALVARIO
             this.cbSpecialEncode.SelectedIndexChanged += new System.EventHandler(this.cbSpecialEncodeSelectedIndexChanged);
             this.cbSpecialEncode.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.cbSpecialEncodePreviewKeyDown);
             // 
+            // openFileDialog1
+            // 
+            this.openFileDialog1.Filter = "*.dat|*.dat";
+            // 
+            // saveFileDialog1
+            // 
+            this.saveFileDialog1.Filter = "*.dat|*.dat";
+            // 
             // Form1
             // 
             this.ClientSize = new System.Drawing.Size(1410, 545);
@@ -1204,5 +1226,7 @@ namespace DALVARIO
         private System.Windows.Forms.ComboBox cbBandwidth;
         private System.Windows.Forms.ComboBox cbBCL;
         private System.Windows.Forms.ComboBox cbSpecialEncode;
+        private System.Windows.Forms.OpenFileDialog openFileDialog1;
+        private System.Windows.Forms.SaveFileDialog saveFileDialog1;
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Diagnostics;
@@ -178,6 +179,94 @@ namespace DALVARIO
             gridColumn.Items.Clear();
             gridColumn.Items.AddRange(items);
             bindDataFlg = false;
+        }
+
+        // The image file last opened or saved, which Save writes to.
+        string fileName = null;
+
+        private void newToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            programDataDefault();
+            displaySet();
+        }
+
+        /// <summary>
+        /// Loads an image file of programDataSize bytes; any other length is refused with the
+        /// data-error message and the current image stays.
+        /// </summary>
+        private void openToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            if (openFileDialog1.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+            byte[] data = File.ReadAllBytes(openFileDialog1.FileName);
+            if (data.Length != programDataSize)
+            {
+                if (isEnglish)
+                {
+                    MessageBox.Show("Data Error！", "Error");
+                }
+                else
+                {
+                    MessageBox.Show("数据错误！", "错误提示");
+                }
+                return;
+            }
+            programData = data;
+            fileName = openFileDialog1.FileName;
+            dataErrorFlag = false;
+            displaySet();
+        }
+
+        private void saveToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            if (fileName == null)
+            {
+                saveAsToolStripMenuItemClick(sender, e);
+                return;
+            }
+            File.WriteAllBytes(fileName, programData);
+        }
+
+        private void saveAsToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            if (saveFileDialog1.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+            fileName = saveFileDialog1.FileName;
+            File.WriteAllBytes(fileName, programData);
+        }
+
+        private void exitToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void chineseToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            isEnglish = false;
+            setChineseText();
+            displaySet();
+            UpdateAppConfig("Language", "Chinese");
+        }
+
+        private void englishToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            isEnglish = true;
+            setEnglishText();
+            displaySet();
+            UpdateAppConfig("Language", "English");
+        }
+
+        private void portSelectToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            if (new Form2(this).ShowDialog(this) == DialogResult.OK)
+            {
+                toolStripStatusLabel1.Text = (isEnglish ? "Порт: :" : "通信端口:") + selSerialName;
+                UpdateAppConfig("SerialPort", selSerialName);
+            }
         }
 
         /// <summary>

@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -48,9 +52,93 @@ namespace DALVARIO.Tests
             Click(form, row, 0);
         }
 
+        public static ToolStripItem Menu(Form1 form, int menu, int item)
+        {
+            return ((ToolStripMenuItem)Find<MenuStrip>(form, "menuStrip1").Items[menu]).DropDownItems[item];
+        }
+
+        public static ToolStripItem Tool(Form1 form, int item)
+        {
+            return Find<ToolStrip>(form, "toolStrip1").Items[item];
+        }
+
+        /// <summary>
+        /// Runs an action that opens modal windows. Each dialog that appears is handed once to
+        /// answer; each message box is read and closed. Returns the messages' texts.
+        /// </summary>
+        public static List<string> Answering(Action action, Action<Form> answer)
+        {
+            List<string> messages = new List<string>();
+            HashSet<Form> answered = new HashSet<Form>();
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form top = Application.OpenForms.Cast<Form>().Last();
+                if (top.GetType().Name == "MessageBoxForm")
+                {
+                    FieldInfo text = top.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    messages.Add((string)text.GetValue(top));
+                    top.Close();
+                }
+                else if (top.Modal && answered.Add(top))
+                {
+                    // Posted, so that what the answer opens gets this timer's ticks too.
+                    top.BeginInvoke(answer, top);
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return messages;
+        }
+
+        // Answers a file dialog with a path typed into its file name box.
+        public static Action<Form> FileName(string path)
+        {
+            return dialog =>
+            {
+                dialog.Controls.OfType<ComboBox>().First(box => box.GetType() == typeof(ComboBox) && box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                dialog.AcceptButton.PerformClick();
+            };
+        }
+
         public static string Record(Form1 form, int channel)
         {
             return BitConverter.ToString(form.programData, 16 + 16 * channel, 16);
+        }
+    }
+
+    /// <summary>
+    /// GetAppConfig and UpdateAppConfig use the running exe's config file, under the tests the
+    /// test host's: kept here and put back on Dispose.
+    /// </summary>
+    sealed class ConfigFile : IDisposable
+    {
+        readonly string path = Application.ExecutablePath + ".config";
+        readonly byte[] saved;
+
+        public ConfigFile()
+        {
+            saved = File.Exists(path) ? File.ReadAllBytes(path) : null;
+        }
+
+        public void Dispose()
+        {
+            File.SetAttributes(path, FileAttributes.Normal);
+            if (saved == null)
+            {
+                File.Delete(path);
+            }
+            else
+            {
+                File.WriteAllBytes(path, saved);
+            }
         }
     }
 }
