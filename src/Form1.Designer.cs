@@ -205,6 +205,7 @@ namespace DALVARIO
             // 
             this.writeToolStripMenuItem.Name = "writeToolStripMenuItem";
             this.writeToolStripMenuItem.Text = "写频";
+            this.writeToolStripMenuItem.Click += new System.EventHandler(this.writeToolStripMenuItemClick);
             // 
             // portSelectToolStripMenuItem
             // 
@@ -321,6 +322,7 @@ namespace DALVARIO
             this.tsbWrite.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.tsbWrite.Name = "tsbWrite";
             this.tsbWrite.Text = "写频";
+            this.tsbWrite.Click += new System.EventHandler(this.writeToolStripMenuItemClick);
             // 
             // tsbPortSelect
             // 
@@ -436,12 +438,14 @@ namespace DALVARIO
             this.tbPassword.Location = new System.Drawing.Point(150, 106);
             this.tbPassword.Name = "tbPassword";
             this.tbPassword.Size = new System.Drawing.Size(200, 27);
+            this.tbPassword.Leave += new System.EventHandler(this.tbPasswordLeave);
             // 
             // tbChangePwd
             // 
             this.tbChangePwd.Location = new System.Drawing.Point(150, 144);
             this.tbChangePwd.Name = "tbChangePwd";
             this.tbChangePwd.Size = new System.Drawing.Size(200, 27);
+            this.tbChangePwd.Leave += new System.EventHandler(this.tbChangePwdLeave);
             // 
             // gbKey
             // 

@@ -269,6 +269,32 @@ namespace DALVARIO
             }
         }
 
+        private void writeToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            new Form4(this).ShowDialog(this);
+        }
+
+        // The password as displaySet shows it: changePwd.Length bytes, 0xFF after the text.
+        private void setPasswordBytes(byte[] dstBuf, int dstBufStartPos, string text)
+        {
+            byte[] textBytes = System.Text.Encoding.Default.GetBytes(text.TrimEnd('\0'));
+            for (int i = 0; i < changePwd.Length; i++)
+            {
+                dstBuf[dstBufStartPos + i] = i < textBytes.Length ? textBytes[i] : (byte)0xFF;
+            }
+        }
+
+        private void tbPasswordLeave(object sender, EventArgs e)
+        {
+            setPasswordBytes(programData, debugDataStartPos + 32, tbPassword.Text);
+        }
+
+        private void tbChangePwdLeave(object sender, EventArgs e)
+        {
+            setPasswordBytes(changePwd, 0, tbChangePwd.Text);
+            isChangePwd = tbChangePwd.Text != "";
+        }
+
         /// <summary>
         /// Puts the current cell's editing control over it, loaded with the cell's value. bindDataFlg
         /// keeps that load from writing back; the control's own handlers commit what the user

@@ -108,6 +108,19 @@ namespace DALVARIO.Tests
             };
         }
 
+        // Program > Write, then the dialog's write button; the dialog is closed if it stays open.
+        public static List<string> Write(Form1 form)
+        {
+            return Answering(() => Menu(form, 1, 1).PerformClick(), dialog =>
+            {
+                Find<Button>(dialog, "button1").PerformClick();
+                if (dialog.Visible)
+                {
+                    dialog.Close();
+                }
+            });
+        }
+
         public static string Record(Form1 form, int channel)
         {
             return BitConverter.ToString(form.programData, 16 + 16 * channel, 16);
