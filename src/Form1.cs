@@ -21,6 +21,8 @@ namespace DALVARIO
         public bool dataErrorFlag = false;
         public bool bindDataFlg = false;
         public int rowIndex = 0;
+        // The image file last opened or saved, which Save writes to.
+        string fileName = null;
 
         public SerialPort sp = new SerialPort();
         public string selSerialName = "";
@@ -181,9 +183,6 @@ namespace DALVARIO
             bindDataFlg = false;
         }
 
-        // The image file last opened or saved, which Save writes to.
-        string fileName = null;
-
         private void newToolStripMenuItemClick(object sender, EventArgs e)
         {
             programDataDefault();
@@ -308,11 +307,15 @@ namespace DALVARIO
                 editControl.Visible = false;
             }
             DataGridViewCell cell = dataGridView1.CurrentCell;
-            if (cell == null || cell.ColumnIndex == 0)
+            if (cell == null)
             {
                 return;
             }
             rowIndex = cell.RowIndex;
+            if (cell.ColumnIndex == 0)
+            {
+                return;
+            }
             Control control = editControls[cell.ColumnIndex - 1];
             control.Bounds = dataGridView1.GetCellDisplayRectangle(cell.ColumnIndex, rowIndex, false);
             bindDataFlg = true;
