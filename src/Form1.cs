@@ -388,7 +388,7 @@ namespace DALVARIO
                         // Converts MHz to Hz. For example, 446.00625 becomes 446006250. The value
                         // goes through the formatted cell text, so it is the rounded frequency
                         // that is stored.
-                        totalRec = (uint)(Convert.ToDouble(dataGridView1.CurrentCell.Value) * 1000000);
+                        totalRec = (uint)Math.Round(Convert.ToDouble(dataGridView1.CurrentCell.Value) * 1000000);
                         Debug.WriteLine(totalRec);
 
                         // Packs the frequency as little-endian BCD, from the 10 Hz digit upward;
@@ -428,7 +428,7 @@ namespace DALVARIO
                         dataGridView1.Rows[rowIndex].Cells[3].Value = dataGridView1.CurrentCell.Value;  //第2列混频等于发射频率
 
                         uint totalRec;
-                        totalRec = (uint)(Convert.ToDouble(dataGridView1.CurrentCell.Value) * 1000000);
+                        totalRec = (uint)Math.Round(Convert.ToDouble(dataGridView1.CurrentCell.Value) * 1000000);
                         Debug.WriteLine(totalRec);
 
                         programData[startPos + 0] = (byte)((totalRec / 100 % 10) << 4 | (totalRec / 10 % 10));
@@ -482,8 +482,7 @@ namespace DALVARIO
 
         /// <summary>
         /// Commits the transmit frequency into bytes 4-7 only; the receive bytes are never touched.
-        /// An empty box restores the cell from the receive column, but the stored bytes are left
-        /// unchanged.
+        /// An empty box restores the cell from the receive column and bytes 4-7 from bytes 0-3.
         /// </summary>
         private void tbTransmitFreqLeave(object sender, EventArgs e)
         {
@@ -493,6 +492,7 @@ namespace DALVARIO
                 if (dataGridView1.Rows[rowIndex].Cells[1].Value != null)
                 {
                     dataGridView1.CurrentCell.Value = dataGridView1.Rows[rowIndex].Cells[1].Value;
+                    sp_DataAppend(programData, getChannelInfoStartPos() + 4, programData, getChannelInfoStartPos(), 4);
                 }
             }
             else
@@ -517,7 +517,7 @@ namespace DALVARIO
 
                     uint totalRec;
                     // Same MHz-to-BCD packing as the receive side, written to offsets 4-7.
-                    totalRec = (uint)(Convert.ToDouble(dataGridView1.CurrentCell.Value) * 1000000);
+                    totalRec = (uint)Math.Round(Convert.ToDouble(dataGridView1.CurrentCell.Value) * 1000000);
                     Debug.WriteLine(totalRec);
 
                     programData[startPos + 4] = (byte)((totalRec / 100 % 10) << 4 | (totalRec / 10 % 10));

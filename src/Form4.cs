@@ -78,7 +78,34 @@ namespace DALVARIO
             button1.Enabled = false;
             button2.Enabled = false;
             sp_DataReceiveClear();
-            writeHandle();
+            try
+            {
+                writeHandle();
+            }
+            catch (Exception)
+            {
+                // A send that fails mid-session, as when the cable is pulled, ends the session
+                // like a lost reply: the next write starts again with the handshake.
+                state = 0;
+                receiveLen = 0;
+                handshakeTimes = 0;
+                progressBar1.Value = 0;
+                try
+                {
+                    parentForm.sp.Close();
+                }
+                catch (Exception)
+                {
+                }
+                if (parentForm.isEnglish)
+                {
+                    MessageBox.Show("Соединение прервано!", "Ошибка");
+                }
+                else
+                {
+                    MessageBox.Show("连接中断！", "错误提示");
+                }
+            }
             Application.DoEvents();
             button1.Enabled = true;
             button2.Enabled = true;
@@ -246,6 +273,7 @@ namespace DALVARIO
                 switch (state)
                 {
                     case 0://握手
+                        receiveLen = 0;
                         sp_SendData(parentForm.HandshakeData, parentForm.HandshakeData.Length);
                         sp_DataReceive();
                         // The handshake is sent up to three times. A lone 'A' is the only accepted

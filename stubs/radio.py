@@ -15,6 +15,7 @@ def main():
     parser.add_argument("--model", type=int, default=3, help="model byte (default 3, as programDataDefault)")
     parser.add_argument("--password", default="", help="the radio's password (default none: 0xFF bytes)")
     parser.add_argument("--memory", default="radio.bin", help="file the memory is written to")
+    parser.add_argument("--unplug-after", type=int, help="commands answered before the cable is pulled")
     args = parser.parse_args()
 
     master, slave = os.openpty()
@@ -32,8 +33,12 @@ def main():
     password = args.password.encode()[:6].ljust(6, b"\xff")
     memory = bytearray()
     challenge = 0
+    commands = 0
     while True:
         command = read(1)
+        if commands == args.unplug_after:
+            return
+        commands += 1
         if command == HANDSHAKE[:1]:
             if read(len(HANDSHAKE) - 1) == HANDSHAKE[1:]:
                 os.write(master, b"A")

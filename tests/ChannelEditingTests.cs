@@ -36,6 +36,10 @@ namespace DALVARIO.Tests
                 Assert.Equal("446.00613", Ui.Cell(form, 0, 3));
                 Assert.Equal("446.00000", Ui.Cell(form, 0, 1));
                 Assert.Equal("00-00-60-44-13-06-60-44-FF-FF-FF-FF-18-FF-FF-FF", Ui.Record(form, 0));
+
+                Ui.Type(form, 0, 3, "");
+                Assert.Equal("446.00000", Ui.Cell(form, 0, 3));
+                Assert.Equal("00-00-60-44-00-00-60-44-FF-FF-FF-FF-18-FF-FF-FF", Ui.Record(form, 0));
             }
         }
 

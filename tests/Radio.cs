@@ -34,7 +34,10 @@ namespace DALVARIO.Tests
 
         public void Dispose()
         {
-            process.Kill();
+            if (!process.HasExited)
+            {
+                process.Kill();
+            }
             process.WaitForExit();
             File.Delete(Port);
             File.Delete(Memory);

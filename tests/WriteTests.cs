@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -74,6 +75,11 @@ namespace DALVARIO.Tests
                     form.selSerialName = radio.Port;
                     radio.Stop();
                     Assert.Equal(new[] { "握手失败！" }, Ui.Write(form));
+                }
+                using (Radio radio = new Radio("--unplug-after 0"))
+                {
+                    form.selSerialName = radio.Port;
+                    Assert.Equal("连接中断！", Ui.Write(form).Last());
                 }
             }
         }
