@@ -149,9 +149,7 @@ namespace DALVARIO
 
         private void sp_SendByte(byte data)
         {
-            byte[] dat = new byte[1];
-            dat[0] = data;
-            parentForm.sp.Write(dat, 0, 1);
+            parentForm.sp.Write(new byte[] { data }, 0, 1);
         }
 
         private void sp_SendData(byte[] data, int dataLen)
@@ -255,8 +253,8 @@ namespace DALVARIO
         private void writeHandle()
         {
             byte[] sendBuf = new byte[50];
-            int receiveStartPos = 0;//接收数据的开始的地址
-            int receiveLeftLen = parentForm.programDataSize;
+            int writeStartPos = 0;
+            int writeLeftLen = parentForm.programDataSize;
             int writeLen = 0;
             byte[] rdmBytes = new byte[1];
             using (RNGCryptoServiceProvider rdm = new RNGCryptoServiceProvider())
@@ -284,7 +282,7 @@ namespace DALVARIO
                             state = 1;
                             receiveLen = 0;
                             handshakeTimes = 0;
-                            receiveStartPos = 0;
+                            writeStartPos = 0;
                             progressBar1.Value += progressBar1.Step;
                         }
                         else if (handshakeTimes == 3)
@@ -318,7 +316,7 @@ namespace DALVARIO
                         // bytes shown. Byte 14 must equal the model byte at offset 20 of the debug
                         // area of the image, and byte 15 must be the complement of the challenge.
                         // For example, challenge 0x3C expects 0xC3.
-                        if ((receiveLen != 16) || !sp_IsEqual(receivedData, 0, devNameByte, 0, devNameByte.Length) || (receivedData[14] != parentForm.programData[parentForm.debugDataStartPos + 20]) || (receivedData[15] != (byte)~(byte)randomNum))   //没通信上
+                        if ((receiveLen != 16) || !sp_IsEqual(receivedData, 0, devNameByte, 0, devNameByte.Length) || (receivedData[14] != parentForm.programData[parentForm.debugDataStartPos + 20]) || (receivedData[15] != (byte)~randomNum))   //没通信上
                         {
                             state = 0;
                             receiveLen = 0;
@@ -359,23 +357,16 @@ namespace DALVARIO
                         // length.
                         sp_DataAppend(changeByte, 0, parentForm.programData, parentForm.debugDataStartPos + 32, changeByte.Length);//将编程数据中的改频密串取出来
                         sp_SendByte(0x43);
-                        int val;
                         // Each password byte is XORed with the challenge shifted left by 1 through
                         // 6 bits and truncated to a byte. For example, challenge 0x81 gives masks
                         // 0x02, 0x04, 0x08, 0x10, 0x20, 0x40. Only six bytes are sent, so the
                         // password must be at least six bytes long.
-                        val = randomNum << 1;
-                        sp_SendByte((byte)(changeByte[0] ^ (byte)val));
-                        val = randomNum << 2;
-                        sp_SendByte((byte)(changeByte[1] ^ (byte)val));
-                        val = randomNum << 3;
-                        sp_SendByte((byte)(changeByte[2] ^ (byte)val));
-                        val = randomNum << 4;
-                        sp_SendByte((byte)(changeByte[3] ^ (byte)val));
-                        val = randomNum << 5;
-                        sp_SendByte((byte)(changeByte[4] ^ (byte)val));
-                        val = randomNum << 6;
-                        sp_SendByte((byte)(changeByte[5] ^ (byte)val));
+                        sp_SendByte((byte)(changeByte[0] ^ randomNum << 1));
+                        sp_SendByte((byte)(changeByte[1] ^ randomNum << 2));
+                        sp_SendByte((byte)(changeByte[2] ^ randomNum << 3));
+                        sp_SendByte((byte)(changeByte[3] ^ randomNum << 4));
+                        sp_SendByte((byte)(changeByte[4] ^ randomNum << 5));
+                        sp_SendByte((byte)(changeByte[5] ^ randomNum << 6));
                         
                         sp_DataReceive();
                         if (sp_IsEqual(receivedData, "A", 0, 1) && (receiveLen == 1))
@@ -420,18 +411,18 @@ namespace DALVARIO
                         // the length, up to 16 data bytes, and then the checksum of the data only.
                         // Addresses above 0xFFFF do not fit in two bytes.
                         sendBuf[0] = 0x57;
-                        if (receiveLeftLen > 16)
+                        if (writeLeftLen > 16)
                         {
                             writeLen = 16;
                         }
                         else
                         {
-                            writeLen = receiveLeftLen;
+                            writeLen = writeLeftLen;
                         }
-                        sendBuf[1] = (byte)(receiveStartPos & 0xFF);
-                        sendBuf[2] = (byte)(receiveStartPos >> 8);
+                        sendBuf[1] = (byte)(writeStartPos & 0xFF);
+                        sendBuf[2] = (byte)(writeStartPos >> 8);
                         sendBuf[3] = (byte)(writeLen);
-                        sp_DataAppend(sendBuf, 4, parentForm.programData, receiveStartPos, writeLen);
+                        sp_DataAppend(sendBuf, 4, parentForm.programData, writeStartPos, writeLen);
                         // For a full block, the checksum goes at index 20 and the frame is 21
                         // bytes long. That fits in sendBuf, which holds 50 bytes.
                         sendBuf[writeLen+4] = getCheckSum(sendBuf, 4, writeLen);
@@ -439,8 +430,8 @@ namespace DALVARIO
                         progressBar1.Value += progressBar1.Step;
                         // The address and the remaining count move forward before the reply is
                         // read, so a failed block is not retried. The session stops instead.
-                        receiveStartPos += writeLen;
-                        receiveLeftLen -= writeLen;
+                        writeStartPos += writeLen;
+                        writeLeftLen -= writeLen;
                         sp_DataReceive();
                         if (sp_IsEqual(receivedData, "A", 0, 1) && (receiveLen == 1))
                         {
@@ -449,7 +440,7 @@ namespace DALVARIO
                             // acknowledged with 'A', or the session goes straight to 'E'. The
                             // radio must answer 'E' with 'E'. Any other reply falls through to the
                             // disconnect message below.
-                            if (receiveLeftLen == 0)
+                            if (writeLeftLen == 0)
                             {
                                 if (parentForm.isChangePwd)
                                 {
