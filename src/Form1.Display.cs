@@ -467,7 +467,7 @@ namespace DALVARIO
                 //频段
                 cbFreqBand.SelectedIndex = 0;
 
-                byte temp = 0;  //位操作中间变量
+                byte channelFlags = 0;  //位操作中间变量
                 //左侧参数区
                 cbLock.SelectedIndex = programData[0] & 0x01;        //AutoLock
                 cbBeep.SelectedIndex = (programData[0] & 0x02) >> 1 ;      //beep
@@ -579,7 +579,7 @@ namespace DALVARIO
                 {
                     // Channel records are 16 bytes long and begin at offset 16. Channel 0 uses
                     // bytes 16-31 and channel 1 uses bytes 32-47.
-                    int tab = 0x00 + 16 + i * 16;
+                    int tab = 16 + i * 16;
                     // A record whose first four bytes (the RX frequency) are all 0xFF counts as an
                     // empty channel, and all of its cells are cleared.
                     if (programData[tab] == 0xFF && programData[tab + 1] == 0xFF && programData[tab + 2] == 0xFF && programData[tab + 3] == 0xFF)
@@ -707,61 +707,61 @@ namespace DALVARIO
                         // Byte 12 holds the channel flags. Bits 0-1 are BCL, bit 2 is narrow, bit
                         // 3 is high power, bit 4 is scan add, and bit 5 is frequency hopping. A
                         // BCL value of 3 matches no branch, so that cell keeps its old value.
-                        temp = (byte)programData[tab + 12];
+                        channelFlags = programData[tab + 12];
                         // Cell texts are literal strings in the current language. They must match
                         // the items bound to the grid's drop-down columns for that language.
                         if (isEnglish == true)
                         {
                             //BCL
-                            if ((temp & 0x03) == 0x00)
+                            if ((channelFlags & 0x03) == 0x00)
                             {
                                 dataGridView1.Rows[i].Cells[8].Value = "Выкл";
                             }
-                            else if ((temp & 0x03) == 0x01)
+                            else if ((channelFlags & 0x03) == 0x01)
                             {
                                 dataGridView1.Rows[i].Cells[8].Value = "Несущий сигнал";
                             }
-                            else if ((temp & 0x03) == 0x02)
+                            else if ((channelFlags & 0x03) == 0x02)
                             {
                                 dataGridView1.Rows[i].Cells[8].Value = "QT/DQT";
                             }
 
                             //wide/narrow
-                            if ((temp & 0x04) == 0x00)
+                            if ((channelFlags & 0x04) == 0x00)
                             {
                                 dataGridView1.Rows[i].Cells[7].Value = "Ш";
                             }
-                            else if ((temp & 0x04) != 0x00)
+                            else if ((channelFlags & 0x04) != 0x00)
                             {
                                 dataGridView1.Rows[i].Cells[7].Value = "У";
                             }
 
                             //power, low or high
-                            if ((temp & 0x08) == 0x00)
+                            if ((channelFlags & 0x08) == 0x00)
                             {
                                 dataGridView1.Rows[i].Cells[5].Value = "Низкая";
                             }
-                            else if ((temp & 0x08) != 0x00)
+                            else if ((channelFlags & 0x08) != 0x00)
                             {
                                 dataGridView1.Rows[i].Cells[5].Value = "Высокая";
                             }
 
                             //scan, add or delete
-                            if ((temp & 0x10) == 0x00)
+                            if ((channelFlags & 0x10) == 0x00)
                             {
                                 dataGridView1.Rows[i].Cells[6].Value = "Удалить";
                             }
-                            else if ((temp & 0x10) != 0x00)
+                            else if ((channelFlags & 0x10) != 0x00)
                             {
                                 dataGridView1.Rows[i].Cells[6].Value = "Добавить";
                             }
 
                             //Freq Hopping
-                            if ((temp & 0x20) == 0x00)
+                            if ((channelFlags & 0x20) == 0x00)
                             {
                                 dataGridView1.Rows[i].Cells[9].Value = "Выкл";
                             }
-                            else if ((temp & 0x20) != 0x00)
+                            else if ((channelFlags & 0x20) != 0x00)
                             {
                                 dataGridView1.Rows[i].Cells[9].Value = "Вкл";
                             }
@@ -770,55 +770,55 @@ namespace DALVARIO
                         else
                         {
                             //BCL
-                            if ((temp & 0x03) == 0x00)
+                            if ((channelFlags & 0x03) == 0x00)
                             {
                                 dataGridView1.Rows[i].Cells[8].Value = "关";
                             }
-                            else if ((temp & 0x03) == 0x01)
+                            else if ((channelFlags & 0x03) == 0x01)
                             {
                                 dataGridView1.Rows[i].Cells[8].Value = "载波";
                             }
-                            else if ((temp & 0x03) == 0x02)
+                            else if ((channelFlags & 0x03) == 0x02)
                             {
                                 dataGridView1.Rows[i].Cells[8].Value = "QT/DQT";
                             }
 
                             //wide/narrow
-                            if ((temp & 0x04) == 0x00)
+                            if ((channelFlags & 0x04) == 0x00)
                             {
                                 dataGridView1.Rows[i].Cells[7].Value = "宽带";
                             }
-                            else if ((temp & 0x04) != 0x00)
+                            else if ((channelFlags & 0x04) != 0x00)
                             {
                                 dataGridView1.Rows[i].Cells[7].Value = "窄带";
                             }
 
                             //power, low or high
-                            if ((temp & 0x08) == 0x00)
+                            if ((channelFlags & 0x08) == 0x00)
                             {
                                 dataGridView1.Rows[i].Cells[5].Value = "低";
                             }
-                            else if ((temp & 0x08) != 0x00)
+                            else if ((channelFlags & 0x08) != 0x00)
                             {
                                 dataGridView1.Rows[i].Cells[5].Value = "高";
                             }
 
                             //scan, add or delete
-                            if ((temp & 0x10) == 0x00)
+                            if ((channelFlags & 0x10) == 0x00)
                             {
                                 dataGridView1.Rows[i].Cells[6].Value = "删除";
                             }
-                            else if ((temp & 0x10) != 0x00)
+                            else if ((channelFlags & 0x10) != 0x00)
                             {
                                 dataGridView1.Rows[i].Cells[6].Value = "添加";
                             }
 
                             //Freq Hopping
-                            if ((temp & 0x20) == 0x00)
+                            if ((channelFlags & 0x20) == 0x00)
                             {
                                 dataGridView1.Rows[i].Cells[9].Value = "正常";
                             }
-                            else if ((temp & 0x20) != 0x00)
+                            else if ((channelFlags & 0x20) != 0x00)
                             {
                                 dataGridView1.Rows[i].Cells[9].Value = "特殊";
                             }

@@ -354,8 +354,8 @@ namespace DALVARIO
                 {
                     // Snaps to the 25 kHz grid with banker's rounding. For example, 446.0123 /
                     // 0.025 = 17840.49, which rounds to 17840 and gives 446.000.
-                    decimal roundTmp1 = Math.Round(Convert.ToDecimal((sender as TextBox).Text) / 0.025M) * 0.025M;
-                    dataGridView1.CurrentCell.Value = roundTmp1.ToString("f5");
+                    decimal roundedTo25kHz = Math.Round(Convert.ToDecimal((sender as TextBox).Text) / 0.025M) * 0.025M;
+                    dataGridView1.CurrentCell.Value = roundedTo25kHz.ToString("f5");
                     // An empty column 3 means the row was blank before, so the whole channel is
                     // filled with defaults. Otherwise only the two frequencies are rewritten and
                     // the existing tones and flags are kept.
@@ -384,22 +384,21 @@ namespace DALVARIO
                             dataGridView1.Rows[rowIndex].Cells[9].Value = "正常";
                         }
 
-                        uint totalRec;
                         // Converts MHz to Hz. For example, 446.00625 becomes 446006250. The value
                         // goes through the formatted cell text, so it is the rounded frequency
                         // that is stored.
-                        totalRec = (uint)Math.Round(Convert.ToDouble(dataGridView1.CurrentCell.Value) * 1000000);
-                        Debug.WriteLine(totalRec);
+                        uint freqHz = (uint)Math.Round(Convert.ToDouble(dataGridView1.CurrentCell.Value) * 1000000);
+                        Debug.WriteLine(freqHz);
 
                         // Packs the frequency as little-endian BCD, from the 10 Hz digit upward;
                         // the 1 Hz digit is dropped. For 446006250 the bytes are 0x25, 0x06, 0x60,
                         // 0x44.
-                        programData[startPos + 0] = (byte)((totalRec / 100 % 10) << 4 | (totalRec / 10 % 10));
-                        programData[startPos + 1] = (byte)((totalRec / 10000 % 10) << 4 | (totalRec / 1000 % 10));
-                        programData[startPos + 2] = (byte)((totalRec / 1000000 % 10) << 4 | (totalRec / 100000 % 10));
+                        programData[startPos + 0] = (byte)((freqHz / 100 % 10) << 4 | (freqHz / 10 % 10));
+                        programData[startPos + 1] = (byte)((freqHz / 10000 % 10) << 4 | (freqHz / 1000 % 10));
+                        programData[startPos + 2] = (byte)((freqHz / 1000000 % 10) << 4 | (freqHz / 100000 % 10));
                         // The hundreds-of-MHz digit is not masked, so this only fits a nibble when
                         // the frequency is below 1000 MHz.
-                        programData[startPos + 3] = (byte)((totalRec / 100000000) << 4 | (totalRec / 10000000 % 10));
+                        programData[startPos + 3] = (byte)((freqHz / 100000000) << 4 | (freqHz / 10000000 % 10));
 
                         // A new receive frequency also becomes the transmit frequency in bytes
                         // 4-7, matching column 3.
@@ -427,14 +426,13 @@ namespace DALVARIO
                         // frequency too, so any split set earlier is lost here.
                         dataGridView1.Rows[rowIndex].Cells[3].Value = dataGridView1.CurrentCell.Value;  //第2列混频等于发射频率
 
-                        uint totalRec;
-                        totalRec = (uint)Math.Round(Convert.ToDouble(dataGridView1.CurrentCell.Value) * 1000000);
-                        Debug.WriteLine(totalRec);
+                        uint freqHz = (uint)Math.Round(Convert.ToDouble(dataGridView1.CurrentCell.Value) * 1000000);
+                        Debug.WriteLine(freqHz);
 
-                        programData[startPos + 0] = (byte)((totalRec / 100 % 10) << 4 | (totalRec / 10 % 10));
-                        programData[startPos + 1] = (byte)((totalRec / 10000 % 10) << 4 | (totalRec / 1000 % 10));
-                        programData[startPos + 2] = (byte)((totalRec / 1000000 % 10) << 4 | (totalRec / 100000 % 10));
-                        programData[startPos + 3] = (byte)((totalRec / 100000000) << 4 | (totalRec / 10000000 % 10));
+                        programData[startPos + 0] = (byte)((freqHz / 100 % 10) << 4 | (freqHz / 10 % 10));
+                        programData[startPos + 1] = (byte)((freqHz / 10000 % 10) << 4 | (freqHz / 1000 % 10));
+                        programData[startPos + 2] = (byte)((freqHz / 1000000 % 10) << 4 | (freqHz / 100000 % 10));
+                        programData[startPos + 3] = (byte)((freqHz / 100000000) << 4 | (freqHz / 10000000 % 10));
 
                         programData[startPos + 4] = programData[startPos + 0];
                         programData[startPos + 5] = programData[startPos + 1];
@@ -499,31 +497,30 @@ namespace DALVARIO
             {
                 if (isFreqValid((sender as TextBox).Text))
                 {
-                    decimal roundTmp, roundTmp1;
+                    decimal roundedTo125Hz, roundedTo25kHz;
 
                     // Two candidate grids are used: 125 Hz steps and 25 kHz steps.
-                    roundTmp = Math.Round(Convert.ToDecimal((sender as TextBox).Text) / 0.000125M) * 0.000125M;
-                    roundTmp1 = Math.Round(Convert.ToDecimal((sender as TextBox).Text) / 0.025M) * 0.025M;
-                    decimal deviation, deviation1, compareRoundResult;
-                    deviation = Math.Abs(Convert.ToDecimal((sender as TextBox).Text) - roundTmp);
-                    deviation1 = Math.Abs(Convert.ToDecimal((sender as TextBox).Text) - roundTmp1);
+                    roundedTo125Hz = Math.Round(Convert.ToDecimal((sender as TextBox).Text) / 0.000125M) * 0.000125M;
+                    roundedTo25kHz = Math.Round(Convert.ToDecimal((sender as TextBox).Text) / 0.025M) * 0.025M;
+                    decimal deviation125Hz, deviation25kHz, compareRoundResult;
+                    deviation125Hz = Math.Abs(Convert.ToDecimal((sender as TextBox).Text) - roundedTo125Hz);
+                    deviation25kHz = Math.Abs(Convert.ToDecimal((sender as TextBox).Text) - roundedTo25kHz);
                     // Picks whichever candidate is closer to the typed value. On a tie, the larger
                     // value wins. For example, 446.0061 gives 446.006125 (deviation 0.000025)
                     // rather than 446.000 (deviation 0.0061).
-                    compareRoundResult = deviation < deviation1 ? roundTmp : (deviation1 < deviation ? roundTmp1 : (roundTmp1 > roundTmp ? roundTmp1 : roundTmp));
+                    compareRoundResult = deviation125Hz < deviation25kHz ? roundedTo125Hz : (deviation25kHz < deviation125Hz ? roundedTo25kHz : (roundedTo25kHz > roundedTo125Hz ? roundedTo25kHz : roundedTo125Hz));
                     dataGridView1.CurrentCell.Value = compareRoundResult.ToString("f5");
 
                     int startPos = getChannelInfoStartPos();
 
-                    uint totalRec;
                     // Same MHz-to-BCD packing as the receive side, written to offsets 4-7.
-                    totalRec = (uint)Math.Round(Convert.ToDouble(dataGridView1.CurrentCell.Value) * 1000000);
-                    Debug.WriteLine(totalRec);
+                    uint freqHz = (uint)Math.Round(Convert.ToDouble(dataGridView1.CurrentCell.Value) * 1000000);
+                    Debug.WriteLine(freqHz);
 
-                    programData[startPos + 4] = (byte)((totalRec / 100 % 10) << 4 | (totalRec / 10 % 10));
-                    programData[startPos + 5] = (byte)((totalRec / 10000 % 10) << 4 | (totalRec / 1000 % 10));
-                    programData[startPos + 6] = (byte)((totalRec / 1000000 % 10) << 4 | (totalRec / 100000 % 10));
-                    programData[startPos + 7] = (byte)((totalRec / 100000000) << 4 | (totalRec / 10000000 % 10));
+                    programData[startPos + 4] = (byte)((freqHz / 100 % 10) << 4 | (freqHz / 10 % 10));
+                    programData[startPos + 5] = (byte)((freqHz / 10000 % 10) << 4 | (freqHz / 1000 % 10));
+                    programData[startPos + 6] = (byte)((freqHz / 1000000 % 10) << 4 | (freqHz / 100000 % 10));
+                    programData[startPos + 7] = (byte)((freqHz / 100000000) << 4 | (freqHz / 10000000 % 10));
                 }
                 else
                 {
@@ -627,8 +624,8 @@ namespace DALVARIO
                 // CDCSS text is read positionally: Text[1..3] are octal code digits and Text[4] is
                 // the polarity letter, so isCDCSS must guarantee at least five characters. For
                 // example, D023N gives byte 8 = 0x23 and byte 9 = 0x80.
-                programData[startPos + 8] = (byte)((int)((sender as ComboBox).Text[3] - '0') | (int)((sender as ComboBox).Text[2] - '0') << 4);
-                programData[startPos + 9] = (byte)((int)((sender as ComboBox).Text[1] - '0'));
+                programData[startPos + 8] = (byte)(((sender as ComboBox).Text[3] - '0') | ((sender as ComboBox).Text[2] - '0') << 4);
+                programData[startPos + 9] = (byte)((sender as ComboBox).Text[1] - '0');
                 if (((sender as ComboBox).Text[4] == 'n') || ((sender as ComboBox).Text[4] == 'N'))
                 {
                     // The high bits of the second byte mark the tone type. 0x80 marks N, and
@@ -716,8 +713,8 @@ namespace DALVARIO
                 dataGridView1.CurrentCell.Value = (sender as ComboBox).Text.ToUpper();
                 dataGridView1.Rows[rowIndex].Cells[4].Value = dataGridView1.CurrentCell.Value;
 
-                programData[startPos + 8] = (byte)((int)((sender as ComboBox).Text[3] - '0') | (int)((sender as ComboBox).Text[2] - '0') << 4);
-                programData[startPos + 9] = (byte)((int)((sender as ComboBox).Text[1] - '0'));
+                programData[startPos + 8] = (byte)(((sender as ComboBox).Text[3] - '0') | ((sender as ComboBox).Text[2] - '0') << 4);
+                programData[startPos + 9] = (byte)((sender as ComboBox).Text[1] - '0');
                 if (((sender as ComboBox).Text[4] == 'n') || ((sender as ComboBox).Text[4] == 'N'))
                 {
                     programData[startPos + 9] |= 0x80;  //负
@@ -823,8 +820,8 @@ namespace DALVARIO
             else if (isCDCSS((sender as ComboBox).Text))
             {
                 dataGridView1.CurrentCell.Value = (sender as ComboBox).Text.ToUpper();
-                programData[startPos + 10] = (byte)((int)((sender as ComboBox).Text[3] - '0') | (int)((sender as ComboBox).Text[2] - '0') << 4);
-                programData[startPos + 11] = (byte)((int)((sender as ComboBox).Text[1] - '0'));
+                programData[startPos + 10] = (byte)(((sender as ComboBox).Text[3] - '0') | ((sender as ComboBox).Text[2] - '0') << 4);
+                programData[startPos + 11] = (byte)((sender as ComboBox).Text[1] - '0');
                 if (((sender as ComboBox).Text[4] == 'n') || ((sender as ComboBox).Text[4] == 'N'))
                 {
                     programData[startPos + 11] |= 0x80;  //负
@@ -891,8 +888,8 @@ namespace DALVARIO
             else if (isCDCSS((sender as ComboBox).Text))
             {
                 dataGridView1.CurrentCell.Value = (sender as ComboBox).Text.ToUpper();
-                programData[startPos + 10] = (byte)((int)((sender as ComboBox).Text[3] - '0') | (int)((sender as ComboBox).Text[2] - '0') << 4);
-                programData[startPos + 11] = (byte)((int)((sender as ComboBox).Text[1] - '0'));
+                programData[startPos + 10] = (byte)(((sender as ComboBox).Text[3] - '0') | ((sender as ComboBox).Text[2] - '0') << 4);
+                programData[startPos + 11] = (byte)((sender as ComboBox).Text[1] - '0');
                 if (((sender as ComboBox).Text[4] == 'n') || ((sender as ComboBox).Text[4] == 'N'))
                 {
                     programData[startPos + 11] |= 0x80;  //负
