@@ -931,6 +931,7 @@ namespace DALVARIO
             this.dataGridView1.RowHeadersVisible = false;
             this.dataGridView1.Size = new System.Drawing.Size(680, 444);
             this.dataGridView1.CurrentCellChanged += new System.EventHandler(this.dataGridView1CurrentCellChanged);
+            this.dataGridView1.CellLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1CellLeave);
             // 
             // colChannel
             // 

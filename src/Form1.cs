@@ -326,6 +326,15 @@ namespace DALVARIO
         }
 
         /// <summary>
+        /// Takes the focus from the editing control while the cell being left is still current,
+        /// so that its Leave commits there also when Tab, Shift+Tab or Enter moves the grid.
+        /// </summary>
+        private void dataGridView1CellLeave(object sender, DataGridViewCellEventArgs e)
+        {
+            dataGridView1.Focus();
+        }
+
+        /// <summary>
         /// Commits the receive frequency box into the current row and into the channel record at
         /// getChannelInfoStartPos. Bytes 0-3 hold receive and bytes 4-7 hold transmit. Empty text
         /// clears the whole channel. Invalid text empties the box and nothing is written.

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using Xunit;
 
@@ -10,7 +11,15 @@ namespace DALVARIO.Tests
         {
             using (Form1 form = Ui.Start())
             {
-                Ui.Type(form, 0, 1, "446.0123");
+                // Channel 1 is left with Tab, as a user does: the grid moves on while the box has
+                // the focus.
+                Ui.Click(form, 0, 1);
+                TextBox box = Ui.Find<TextBox>(form, "tbReceiveFreq");
+                box.Text = "446.0123";
+                Message tab = Message.Create(box.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)Keys.Tab, IntPtr.Zero);
+                box.PreProcessMessage(ref tab);
+                Assert.Equal("1", Ui.Cell(form, 0, 0));
+                Assert.True(Ui.Find<ComboBox>(form, "cbReceiveSubaudio").Visible);
                 Ui.Type(form, 1, 1, "446.0123");
 
                 Assert.Equal("446.00000", Ui.Cell(form, 0, 1));
